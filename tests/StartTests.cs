@@ -1,0 +1,36 @@
+using System.Collections;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Belridex.Tests
+{
+	public class StartTests
+	{
+		[Fact]
+		public void J1_StartsWithSixToolsAndKeepsTheProjectInItsFolder()
+		{
+			MainForm form = Ui.Start();
+			Assert.Equal(4, form.Menu.MenuItems.Count);
+			Assert.Equal(6, form.Menu.MenuItems[2].MenuItems.Count);
+			foreach(string name in new string[] {"lblAnalyzer", "lblServer", "lblCap", "lblChain", "lblMulty", "lblHunt"})
+			{
+				Ui.Call(Ui.Get<Label>(form, name), "OnClick", System.EventArgs.Empty);
+				Assert.Equal(name, Ui.Get<object>(form, "CurrentLable").ToString());
+			}
+
+			form.ProjectProxyTable.Add("10.0.0.18080", new ProxySettings("10.0.0.1", "8080", ProxyType.HTTP, 12, 100, "", 3));
+			ProxyChainSettings chain = new ProxyChainSettings("Chain1", 1, 0, new ArrayList(), new ArrayList(), new ArrayList());
+			form.AvilableChains.Add(chain);
+			form.AvilableListeners.Add(new ProxyServerSettings("Listener1", ProxyType.HTTP, chain, 0, Ui.FreePort(), false));
+			Ui.Call(form, "Save");
+
+			MainForm again = Ui.Start(false);
+			Assert.True(again.ProjectProxyTable.ContainsKey("10.0.0.18080"));
+			Assert.Equal("Chain1", ((ProxyChainSettings)again.AvilableChains[0]).ChainName);
+			Assert.Equal("Listener1", ((ProxyServerSettings)again.AvilableListeners[0]).ListenerName);
+			Assert.Single(again.AvilableServersForCom);
+			ProxyAnalyzerControl.AnalyzerControl analyzer = Ui.Get<ProxyAnalyzerControl.AnalyzerControl>(again, "analyzerControl");
+			Assert.Equal("10.0.0.1", analyzer.lsvAnlyzedProxy.Items[0].Text);
+		}
+	}
+}
