@@ -103,8 +103,8 @@ namespace Belridex
 				try
 				{ 
 					OldName=txtListenerName.Text=Listener.ListenerName;
-					txtPort.Text=Listener.Port.ToString();
 					cmbListenerType.SelectedIndex=ProxyAnalyzerClass.GetComboIndexByType(Listener.ListenerType);
+					txtPort.Text=Listener.Port.ToString();
 					// ListenerUsage is matched on its first three letters: "Pro" means a chain,
 					// "Mul" a multi proxy list, anything else no chain.
 					if(Listener.ListenerUsage.StartsWith("Pro"))

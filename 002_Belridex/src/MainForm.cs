@@ -4572,8 +4572,9 @@ namespace Belridex
 						{
 							AvilableListeners.Remove(listern);
 							AvilableServersForCom.RemoveAt(i);
-							i++;
+							break;
 						}
+						i++;
 					}
 				}
 			}
