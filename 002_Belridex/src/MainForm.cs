@@ -4421,7 +4421,7 @@ namespace Belridex
 			try
 			{
 				foreach (string name in chainControl.GetSelectedItems())
-					foreach (ProxyChainSettings chain in AvilableChains)
+					foreach (ProxyChainSettings chain in AvilableChains.ToArray())
 				{
 					if (chain.ChainName == name)
 						AvilableChains.Remove(chain);
@@ -4778,7 +4778,7 @@ namespace Belridex
 			try
 			{
 				foreach(string name in multiControl.GetSelectedItems())
-					foreach (ProxyChainSettings chain in AvilableMultiProxies)
+					foreach (ProxyChainSettings chain in AvilableMultiProxies.ToArray())
 				{
 					if (chain.ChainName == name)
 						AvilableMultiProxies.Remove(chain);
