@@ -1913,8 +1913,8 @@ namespace Belridex
 				foreach (ProxySettings proxy in this.ProjectProxyTable.Values)
 				{				
 					// Takes the first "ready" entry and marks it "in progress" before returning
-					// it. If none is found, pro stays null and the Remove call throws, so null is
-					// returned through the catch.
+					// it. If none is found, null is returned before the Remove call: under Mono,
+					// aborting a worker that caught an exception inside its lock crashes the runtime.
 					if(proxy.AnalyzeState == 1)
 					{
 						pro = proxy;
@@ -1922,7 +1922,7 @@ namespace Belridex
 						break;
 					}				
 				}
-			
+				if(pro == null) return null;
 				this.ProjectProxyTable.Remove(pro.MyProxyName + pro.MyProxyPort);
 				this.ProjectProxyTable.Add(pro.MyProxyName + pro.MyProxyPort,pro);				
 				return pro;
@@ -3059,10 +3059,10 @@ namespace Belridex
 			// The raw response is written to a fixed file on disk so it can be read back line by
 			// line, and the file is deleted afterwards. Two threads following redirects at the
 			// same time share this one path.
-			StreamWriter w = new StreamWriter(@"C:\GetLocation.lok");
+			StreamWriter w = new StreamWriter(Path.GetTempPath()+"GetLocation.lok");
 			w.Write(pagetext);
 			w.Close();
-			StreamReader reader = new StreamReader(@"C:\GetLocation.lok");
+			StreamReader reader = new StreamReader(Path.GetTempPath()+"GetLocation.lok");
 			string me = "";
 			// Returns the text after "Location: " on the first line that starts with "Location".
 			// If no such line exists, the last line read is returned, trimmed.
@@ -3080,7 +3080,7 @@ namespace Belridex
 			reader = null;
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
-			File.Delete(@"C:\GetLocation.lok");
+			File.Delete(Path.GetTempPath()+"GetLocation.lok");
 			return me.Trim();
 		}
 		#endregion
@@ -3750,7 +3750,7 @@ namespace Belridex
 		private void AddDir(string NewDir,int DirDepth)
 		{
 			#region hunting in the main folder
-			MyDirTable = new Hashtable();
+			if(DirDepth == 0) MyDirTable = new Hashtable();
             DirectoryInfo MyDir = new DirectoryInfo(NewDir);
 			FileInfo[] files = MyDir.GetFiles();
 			foreach (FileInfo file in files)

@@ -172,10 +172,9 @@ namespace Belridex
 							catch(Exception)
 							{
 							}				
-							// For the last address, NextMatch() fails with Index 0, so the length
-							// is negative and Match throws. The catch skips only the ports after
-							// it.
-							Match myPortMatch = new Regex(RegexString).Match(StrippdString,(FirstMostIPMatch.Index+FirstMostIPMatch.Length),FirstMostIPMatch.NextMatch().Index-(FirstMostIPMatch.Index+FirstMostIPMatch.Length));
+							// Searches up to the next address; the last address has none, so the
+							// search runs to the end of the text.
+							Match myPortMatch = new Regex(RegexString).Match(StrippdString,(FirstMostIPMatch.Index+FirstMostIPMatch.Length),(FirstMostIPMatch.NextMatch().Success ? FirstMostIPMatch.NextMatch().Index : StrippdString.Length)-(FirstMostIPMatch.Index+FirstMostIPMatch.Length));
 							try
 							{
 								for(;myPortMatch.Success;myPortMatch=myPortMatch.NextMatch())
@@ -279,7 +278,7 @@ namespace Belridex
 								}
 							}
 
-							Match myPortMatch = new Regex(RegexString).Match(StrippdString,FirstMostIPMatch.Index+FirstMostIPMatch.Length,FirstMostIPMatch.NextMatch().Index-(FirstMostIPMatch.Index+ FirstMostIPMatch.Length));
+							Match myPortMatch = new Regex(RegexString).Match(StrippdString,FirstMostIPMatch.Index+FirstMostIPMatch.Length,(FirstMostIPMatch.NextMatch().Success ? FirstMostIPMatch.NextMatch().Index : StrippdString.Length)-(FirstMostIPMatch.Index+ FirstMostIPMatch.Length));
 							try
 							{
 								for(;myPortMatch.Success;myPortMatch=myPortMatch.NextMatch())
@@ -361,9 +360,8 @@ namespace Belridex
 							}
 						}
 
-						// Like the other variants, this throws for the last address, and ports
-						// after it are skipped.
-						Match Mhem2 = new Regex(RegexString).Match(OldString,M1.Index+M1.Length,M1.NextMatch().Index-(M1.Index+M1.Length));
+						// Like the other variants, the last address searches to the end.
+						Match Mhem2 = new Regex(RegexString).Match(OldString,M1.Index+M1.Length,(M1.NextMatch().Success ? M1.NextMatch().Index : OldString.Length)-(M1.Index+M1.Length));
 						try
 						{
 							for(;Mhem2.Success;Mhem2=Mhem2.NextMatch())
