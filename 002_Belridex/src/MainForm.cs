@@ -1802,6 +1802,7 @@ namespace Belridex
 						string title = proxy.MyProxyName + proxy.MyProxyPort;
 						if(!ProjectProxyTable.ContainsKey(title.Trim()))
 						{
+							proxy.AnalyzeState = 1;
 							ProjectProxyTable.Add(title.Trim(),proxy);
 							temp.Add(proxy);
 						}
