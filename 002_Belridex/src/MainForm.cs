@@ -1802,6 +1802,7 @@ namespace Belridex
 						string title = proxy.MyProxyName + proxy.MyProxyPort;
 						if(!ProjectProxyTable.ContainsKey(title.Trim()))
 						{
+							proxy.AnalyzeState = 1;
 							ProjectProxyTable.Add(title.Trim(),proxy);
 							temp.Add(proxy);
 						}
@@ -2149,11 +2150,9 @@ namespace Belridex
 			StopThreadsAnalyzing = true;
 			this.analyzerControl.PlayStatus = true;
 			this.analyzerControl.StopStatus = this.analyzerControl.PauseStatus = false;
-			// The wait dialog runs modally on its own thread so this thread can keep aborting
-			// workers and updating the progress bar.
-			Thread MywaiingThread = new Thread(new ThreadStart(this.ShowWaitME));		
-			MywaiingThread.Name = "ClosingThreads";
-			MywaiingThread.Start();
+			// The wait dialog is shown on this thread and repainted after each worker: under Mono a
+			// dialog run on a second thread, then aborted, breaks the main window.
+			WaitMe.Show();
 			WaitMe.ProBar.Maximum = this.analyzerThreadCounter;
 			WaitMe.ProBar.Value = 0;
 			WaitMe.lblCounter.Text = "";
@@ -2178,9 +2177,10 @@ namespace Belridex
 					// 8 gives 3 / 8 * 100 = 37.5, shown as "37 %".
 					double d = Convert.ToDouble(i) / Convert.ToDouble(this.analyzerThreadCounter) * 100;d = Math.Floor(d);
 					WaitMe.lblCounter.Text = d.ToString() + " %";
+					WaitMe.Refresh();
 				}
 			WaitMe.StopTheProg();
-			MywaiingThread.Abort();
+			WaitMe.Hide();
 			this.analyzerControl.stopProgress();
 			this.analyzerControl.tlbtnRefreshAnalyzing.Enabled = true;
 

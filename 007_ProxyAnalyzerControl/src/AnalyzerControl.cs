@@ -129,15 +129,16 @@ namespace ProxyAnalyzerControl
 
 		public void InserOneItemInHunted(ListViewItem Item)
 		{
-			lock (lsvHuntedProxies)
-				lsvHuntedProxies.Items.Add(Item);
+			OnOwnThread(delegate { lsvHuntedProxies.Items.Add(Item); });
 		}
 
 		public void InsertitemInAnalyzed(ListViewItem Item)
 		{
-			lock (lsvAnlyzedProxy)
+			OnOwnThread(delegate
+			{
 				lsvAnlyzedProxy.Items.Add(Item);
-			UpdateSucc();
+				UpdateSucc();
+			});
 		}
 
 		// The selected rows, cloned, of the waiting list (Hunted true) or the analyzed list.
@@ -193,18 +194,18 @@ namespace ProxyAnalyzerControl
 		// Shows the waiting row of this proxy as being analyzed.
 		public void MarkIp(string Ip)
 		{
-			lock (lsvHuntedProxies)
+			OnOwnThread(delegate
 			{
 				ListViewItem Item = FindIp(lsvHuntedProxies, Ip);
 				if (Item != null)
 					Item.ImageIndex = 18;
-			}
+			});
 		}
 
 		// Removes the waiting row of this proxy when Delete, else shows it as working (4) or failed (5).
 		public void MarkIp(string Ip, bool Success, bool Delete)
 		{
-			lock (lsvHuntedProxies)
+			OnOwnThread(delegate
 			{
 				ListViewItem Item = FindIp(lsvHuntedProxies, Ip);
 				if (Item == null)
@@ -213,20 +214,19 @@ namespace ProxyAnalyzerControl
 					Item.Remove();
 				else
 					Item.ImageIndex = Success ? 4 : 5;
-			}
+			});
 		}
 
 		// Shows analyzed row Index as being refreshed.
 		public void MarkIp(int Index)
 		{
-			lock (lsvAnlyzedProxy)
-				lsvAnlyzedProxy.Items[Index].ImageIndex = 18;
+			OnOwnThread(delegate { lsvAnlyzedProxy.Items[Index].ImageIndex = 18; });
 		}
 
 		// Shows the analyzed row of this proxy as working or failed; a failed one is removed when Delete.
 		public void MarkIpAna(string Ip, bool Success, bool Delete)
 		{
-			lock (lsvAnlyzedProxy)
+			OnOwnThread(delegate
 			{
 				ListViewItem Item = FindIp(lsvAnlyzedProxy, Ip);
 				if (Item == null)
@@ -235,8 +235,18 @@ namespace ProxyAnalyzerControl
 					Item.Remove();
 				else
 					Item.ImageIndex = Success ? 4 : 5;
-			}
-			UpdateSucc();
+				UpdateSucc();
+			});
+		}
+
+		// The worker threads call the methods above; under Mono the lists and text boxes are not safe
+		// to change from them, so the change runs on the control's own thread.
+		private void OnOwnThread(MethodInvoker Action)
+		{
+			if (InvokeRequired)
+				BeginInvoke(Action);
+			else
+				Action();
 		}
 
 		private ListView ListOf(bool Hunted)
@@ -254,7 +264,22 @@ namespace ProxyAnalyzerControl
 
 		private void UpdateSucc()
 		{
-			txtSucc.Text = lsvAnlyzedProxy.Items.Count.ToString();
+			succ = lsvAnlyzedProxy.Items.Count.ToString();
+			ShowTexts();
+		}
+
+		// The workers also set the fail count and the log: the texts are kept here and shown on
+		// the control's own thread.
+		private string succ = "0", fail = "0", log = "";
+
+		private void ShowTexts()
+		{
+			OnOwnThread(delegate
+			{
+				txtSucc.Text = succ;
+				txtFail.Text = fail;
+				txtLog.Text = log;
+			});
 		}
 		#endregion
 
@@ -328,19 +353,19 @@ namespace ProxyAnalyzerControl
 		// Kept equal to the number of analyzed rows by the list methods.
 		public string Succ
 		{
-			get { return txtSucc.Text; }
+			get { return succ; }
 		}
 
 		public string Fail
 		{
-			get { return txtFail.Text; }
-			set { txtFail.Text = value; }
+			get { return fail; }
+			set { fail = value; ShowTexts(); }
 		}
 
 		public string Log
 		{
-			get { return txtLog.Text; }
-			set { txtLog.Text = value; }
+			get { return log; }
+			set { log = value; ShowTexts(); }
 		}
 		#endregion
 
