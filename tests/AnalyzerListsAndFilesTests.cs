@@ -46,7 +46,7 @@ namespace Belridex.Tests
 		static MainForm InAnalyzer()
 		{
 			MainForm form = Ui.Start();
-			Ui.Call(Ui.Get<Label>(form, "lblAnalyzer"), "OnClick", EventArgs.Empty);
+			Ui.Show(form, "lblAnalyzer");
 			return form;
 		}
 

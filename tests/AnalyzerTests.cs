@@ -25,22 +25,9 @@ namespace Belridex.Tests
 			return string.Join(" v1.0\r\n", proxies) + " v1.0\r\n";
 		}
 
-		static Random random = new Random();
-
-		static int Port4()
-		{
-			while(true)
-			{
-				int port = random.Next(2000, 9999);
-				TcpListener probe = new TcpListener(IPAddress.Loopback, port);
-				try { probe.Start(); probe.Stop(); return port; }
-				catch(SocketException) {}
-			}
-		}
-
 		static AnalyzerControl Analyzer(MainForm form)
 		{
-			Ui.Call(Ui.Get<Label>(form, "lblAnalyzer"), "OnClick", EventArgs.Empty);
+			Ui.Show(form, "lblAnalyzer");
 			AnalyzerControl a = Ui.Get<AnalyzerControl>(form, "analyzerControl");
 			// One worker: each thread is aborted at the end, and Mono 6.8 sometimes fails on an abort.
 			a.nmiThreads.Value = 1;
@@ -84,8 +71,8 @@ namespace Belridex.Tests
 		[Fact]
 		public void J6_PlayAnalyzesTheWaitingProxiesAndStopEndsTheWorkers()
 		{
-			int live = Port4(), dead = Port4();
-			TcpListener silent = new TcpListener(IPAddress.Parse("127.0.0.3"), Port4());
+			int live = Ui.FreePort4(), dead = Ui.FreePort4();
+			TcpListener silent = new TcpListener(IPAddress.Parse("127.0.0.3"), Ui.FreePort4());
 			silent.Start();
 			int quiet = ((IPEndPoint)silent.LocalEndpoint).Port;
 			using(WebServer web = CheckServer())
@@ -125,7 +112,7 @@ namespace Belridex.Tests
 		[Fact]
 		public void J7_RefreshRechecksTheAnalyzedRowsAndAutoDeleteRemovesAFailedOne()
 		{
-			int live = Port4();
+			int live = Ui.FreePort4();
 			using(WebServer web = CheckServer())
 			{
 				ListenerActivation listener = Socks(live);

@@ -26,11 +26,6 @@ namespace Belridex.Tests
 			return hunt.HuntedProxies.Select(i => i.Text + ":" + i.SubItems[1].Text).ToArray();
 		}
 
-		static void View(MainForm form, string label)
-		{
-			Ui.Call(Ui.Get<Label>(form, label), "OnClick", EventArgs.Empty);
-		}
-
 		[Fact]
 		public void J2_HuntsAUrlAndItsLinkThroughA302()
 		{
@@ -43,8 +38,8 @@ namespace Belridex.Tests
 				HuntControl hunt = Hunt(form);
 				hunt.txtUrlSingle.Text = web.Url("/");
 				hunt.btnGo.PerformClick();
-				View(form, "lblAnalyzer");
-				View(form, "lblHunt");
+				Ui.Show(form, "lblAnalyzer");
+				Ui.Show(form, "lblHunt");
 				Assert.Contains(web.Url("/"), hunt.lsbCash.Items.Cast<string>());
 
 				hunt.Depth = 1;
@@ -118,10 +113,8 @@ namespace Belridex.Tests
 			using(WebServer web = new WebServer())
 			{
 				Environment.SetEnvironmentVariable("BELRIDEX_CHECK_URL", web.Url("/"));
-				// The hunter reads 4-digit ports: take a free one, nothing answers there.
-				int port = 9000;
-				for(; ; port++)
-					try { TcpListener probe = new TcpListener(IPAddress.Loopback, port); probe.Start(); probe.Stop(); break; } catch(SocketException) {}
+				// Nothing answers on this port.
+				int port = Ui.FreePort4();
 				MainForm form = Ui.Start();
 				HuntControl hunt = Hunt(form);
 				Clipboard.SetDataObject("127.0.0.1 " + port);

@@ -37,7 +37,7 @@ namespace Belridex.Tests
 		/// </summary>
 		private static ServerControl Press(MainForm form, int row, string button)
 		{
-			Ui.Call(Ui.Get<Label>(form, "lblServer"), "OnClick", EventArgs.Empty);
+			Ui.Show(form, "lblServer");
 			ServerControl server = Ui.Get<ServerControl>(form, "serverControl");
 			foreach(ListViewItem item in server.lsvListeners.Items)
 				item.Selected = item.Index == row;
@@ -104,7 +104,7 @@ namespace Belridex.Tests
 			CapControl cap = Ui.Get<CapControl>(form, "capControl");
 			string refused = null;
 			Ui.When(f => f.GetType().Name == "MessageBoxForm", f => { refused = Ui.Get<string>(f, "msgbox_text"); f.DialogResult = DialogResult.OK; });
-			Ui.Call(Ui.Get<Label>(form, "lblCap"), "OnClick", EventArgs.Empty);
+			Ui.Show(form, "lblCap");
 			cap.btnStart.PerformClick();
 			Assert.Equal("Please start the listener before you use it.", refused);
 			Assert.False(cap.btnStop.Enabled);
@@ -114,7 +114,7 @@ namespace Belridex.Tests
 			try
 			{
 				Ui.Answer<MessageBoxEE>(d => d.Close());
-				Ui.Call(Ui.Get<Label>(form, "lblCap"), "OnClick", EventArgs.Empty);
+				Ui.Show(form, "lblCap");
 				cap.btnStart.PerformClick();
 				Assert.True(cap.btnStop.Enabled);
 

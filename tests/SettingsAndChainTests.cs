@@ -19,7 +19,7 @@ namespace Belridex.Tests
 			MainForm form = Ui.Start();
 			for(int i = 1; i <= 4; i++)
 				form.ProjectProxyTable.Add("10.0.0." + i + "8080", new ProxySettings("10.0.0." + i, "8080", ProxyType.HTTP, 12, 100, "", i < 4 ? 3 : 1));
-			Ui.Call(Ui.Get<Label>(form, label), "OnClick", EventArgs.Empty);
+			Ui.Show(form, label);
 			return form;
 		}
 
@@ -193,7 +193,7 @@ namespace Belridex.Tests
 				Ui.Get<ArrayList>(form, field).Add(new ProxyChainSettings("L" + i, 1, 0, new ArrayList(), new ArrayList(), new ArrayList()));
 			Ui.Call(form, "Save");
 			form = Ui.Start(false);
-			Ui.Call(Ui.Get<Label>(form, label), "OnClick", EventArgs.Empty);
+			Ui.Show(form, label);
 			UserControl tool = Ui.Get<UserControl>(form, control);
 			ListView list = Ui.Get<ListView>(tool, "lsbChains");
 			list.Items[0].Selected = list.Items[2].Selected = true;

@@ -14,7 +14,7 @@ namespace Belridex.Tests
 			Assert.Equal(6, form.Menu.MenuItems[2].MenuItems.Count);
 			foreach(string name in new string[] {"lblAnalyzer", "lblServer", "lblCap", "lblChain", "lblMulty", "lblHunt"})
 			{
-				Ui.Call(Ui.Get<Label>(form, name), "OnClick", System.EventArgs.Empty);
+				Ui.Show(form, name);
 				Assert.Equal(name, Ui.Get<object>(form, "CurrentLable").ToString());
 			}
 

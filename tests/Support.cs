@@ -146,6 +146,30 @@ namespace Belridex.Tests
 			return null;
 		}
 
+		/// <summary>
+		/// Switches the main window to a tool, as a click on its label on the left does.
+		/// </summary>
+		public static void Show(MainForm form, string label)
+		{
+			Call(Get<Label>(form, label), "OnClick", EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// A free four-digit port: the proxy parsers read only four-digit ports (or 80 and 81).
+		/// </summary>
+		public static int FreePort4()
+		{
+			while(true)
+			{
+				int port = random.Next(2000, 9999);
+				TcpListener probe = new TcpListener(IPAddress.Loopback, port);
+				try { probe.Start(); probe.Stop(); return port; }
+				catch(SocketException) {}
+			}
+		}
+
+		static Random random = new Random();
+
 		public static int FreePort()
 		{
 			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
