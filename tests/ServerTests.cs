@@ -89,11 +89,22 @@ namespace Belridex.Tests
 				TcpListener again = new TcpListener(IPAddress.Loopback, portA);
 				again.Start();
 				again.Stop();
-
-				// Removing the second listener keeps each activation beside its settings.
-				Press(form, 1, "tlbtnRemove");
-				Assert.Same(form.AvilableListeners[0], ((ListenerActivation)Assert.Single(form.AvilableServersForCom)).MySerever);
 			}
+		}
+
+		[Fact]
+		public void Remove_KeepsEachActivationBesideItsListener()
+		{
+			MainForm form = Ui.Start();
+			foreach(string name in new string[] {"A", "B", "C"})
+				AddListener(form, name, 0, Ui.FreePort(), false);
+			ServerControl server = Ui.Get<ServerControl>(form, "serverControl");
+			server.lsvListeners.Items[1].Selected = server.lsvListeners.Items[2].Selected = true;
+			Ui.Click(server.tlbtnListeners, server.tlbtnRemove);
+
+			ProxyServerSettings kept = (ProxyServerSettings)Assert.Single(form.AvilableListeners);
+			Assert.Equal("A", kept.ListenerName);
+			Assert.Same(kept, ((ListenerActivation)Assert.Single(form.AvilableServersForCom)).MySerever);
 		}
 
 		[Fact]
