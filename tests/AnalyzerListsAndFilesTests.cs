@@ -20,11 +20,6 @@ namespace Belridex.Tests
 			return Ui.Get<AnalyzerControl>(form, "analyzerControl");
 		}
 
-		static string[] Rows(ListView list)
-		{
-			return list.Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text).ToArray();
-		}
-
 		static int State(MainForm form, string key)
 		{
 			return ((ProxySettings)form.ProjectProxyTable[key]).AnalyzeState;
@@ -58,7 +53,7 @@ namespace Belridex.Tests
 			// One port for both: the parser also pairs an address with the port before it.
 			Clipboard.SetDataObject("10.7.7.1 8080\r\n10.7.7.2 8080");
 			Ui.Click(analyzer.tbrAnalyzer, analyzer.tlbtnPaste);
-			Assert.Equal(new[] {"10.7.7.1:8080", "10.7.7.2:8080"}, Rows(analyzer.lsvHuntedProxies));
+			Assert.Equal(new[] {"10.7.7.1:8080", "10.7.7.2:8080"}, Ui.Rows(analyzer.lsvHuntedProxies.Items));
 			Assert.Equal(1, State(form, "10.7.7.18080"));
 			Assert.Equal(1, State(form, "10.7.7.28080"));
 
@@ -73,11 +68,11 @@ namespace Belridex.Tests
 			Analyzed(form, "10.7.7.3", "10.7.7.4");
 			analyzer.lsvAnlyzedProxy.Items[0].Selected = true;
 			analyzer.mniCutAnalyzed.PerformClick();
-			Assert.Equal(new[] {"10.7.7.4:8080"}, Rows(analyzer.lsvAnlyzedProxy));
+			Assert.Equal(new[] {"10.7.7.4:8080"}, Ui.Rows(analyzer.lsvAnlyzedProxy.Items));
 			Assert.False(form.ProjectProxyTable.ContainsKey("10.7.7.38080"));
 			// The cut row pastes back into the waiting list, ready again.
 			analyzer.nmiPaste.PerformClick();
-			Assert.Equal(new[] {"10.7.7.3:8080"}, Rows(analyzer.lsvHuntedProxies));
+			Assert.Equal(new[] {"10.7.7.3:8080"}, Ui.Rows(analyzer.lsvHuntedProxies.Items));
 			Assert.Equal(1, State(form, "10.7.7.38080"));
 
 			analyzer.lsvAnlyzedProxy.Items[0].Selected = true;
@@ -133,7 +128,7 @@ namespace Belridex.Tests
 					form.IMPORTFROMTEXT();
 				else
 					form.IMPORTFROMXML();
-				Assert.Equal(new[] {"10.9.9.1:8080", "10.9.9.2:8080"}, Rows(analyzer.lsvHuntedProxies));
+				Assert.Equal(new[] {"10.9.9.1:8080", "10.9.9.2:8080"}, Ui.Rows(analyzer.lsvHuntedProxies.Items));
 				Assert.Equal(1, State(form, "10.9.9.18080"));
 				Assert.Equal(1, State(form, "10.9.9.28080"));
 			}

@@ -21,11 +21,6 @@ namespace Belridex.Tests
 			return Ui.Get<HuntControl>(form, "huntControl");
 		}
 
-		static string[] Rows(HuntControl hunt)
-		{
-			return hunt.HuntedProxies.Select(i => i.Text + ":" + i.SubItems[1].Text).ToArray();
-		}
-
 		[Fact]
 		public void J2_HuntsAUrlAndItsLinkThroughA302()
 		{
@@ -45,7 +40,7 @@ namespace Belridex.Tests
 				hunt.Depth = 1;
 				hunt.btnBeginHunt.PerformClick();
 				Assert.True(Ui.Pump(() => hunt.lsbUrls.Items[0].SubItems[1].Text == "Finish", 20));
-				Assert.Equal(new[] {"10.1.1.1:8080", "10.2.2.2:3128"}, Rows(hunt));
+				Assert.Equal(new[] {"10.1.1.1:8080", "10.2.2.2:3128"}, Ui.Rows(hunt.HuntedProxies));
 				Assert.Equal("1", hunt.lsbUrls.Items[0].SubItems[2].Text);
 				Assert.Equal("2", hunt.txtNoOfHuntedProxy.Text);
 
@@ -69,7 +64,7 @@ namespace Belridex.Tests
 			hunt.mniHuntFromFile.PerformClick();
 			hunt.btnBeginHunt.PerformClick();
 			Assert.True(Ui.Pump(() => hunt.btnBeginHunt.Enabled, 10));
-			Assert.Equal(new[] {"10.3.3.3:8080"}, Rows(hunt));
+			Assert.Equal(new[] {"10.3.3.3:8080"}, Ui.Rows(hunt.HuntedProxies));
 
 			// As the folder dialog's handler leaves it.
 			hunt.txtFileOrFolderPath.Text = dir;
@@ -78,7 +73,7 @@ namespace Belridex.Tests
 			hunt.Depth = 1;
 			hunt.btnBeginHunt.PerformClick();
 			Assert.True(Ui.Pump(() => hunt.btnBeginHunt.Enabled, 10));
-			Assert.Equal(new[] {"10.3.3.3:8080", "10.4.4.4:3128", "10.5.5.5:1080"}, Rows(hunt).OrderBy(r => r));
+			Assert.Equal(new[] {"10.3.3.3:8080", "10.4.4.4:3128", "10.5.5.5:1080"}, Ui.Rows(hunt.HuntedProxies).OrderBy(r => r));
 		}
 
 		[Fact]
@@ -88,21 +83,21 @@ namespace Belridex.Tests
 			HuntControl hunt = Hunt(form);
 			Clipboard.SetDataObject("10.6.6.1 8080");
 			hunt.nmiPaste.PerformClick();
-			Assert.Equal(new[] {"10.6.6.1:8080"}, Rows(hunt));
+			Assert.Equal(new[] {"10.6.6.1:8080"}, Ui.Rows(hunt.HuntedProxies));
 
 			hunt.lsvHuntedProxies.Items[0].Selected = true;
 			hunt.nmiCopy.PerformClick();
 			Assert.Equal("10.6.6.1:8080\r\n", Clipboard.GetText());
 			hunt.mniDeleteHunted.PerformClick();
-			Assert.Empty(Rows(hunt));
+			Assert.Empty(Ui.Rows(hunt.HuntedProxies));
 			Assert.Equal("0", hunt.txtNoOfHuntedProxy.Text);
 			Ui.Click(hunt.tlbProxiesList, hunt.tlbtnPaste);
-			Assert.Equal(new[] {"10.6.6.1:8080"}, Rows(hunt));
+			Assert.Equal(new[] {"10.6.6.1:8080"}, Ui.Rows(hunt.HuntedProxies));
 			Assert.Equal("1", hunt.txtNoOfHuntedProxy.Text);
 
 			Ui.AnswerMessageBox(DialogResult.Yes);
 			Ui.Click(hunt.tlbProxiesList, hunt.tlbtnClearHuntedList);
-			Assert.Empty(Rows(hunt));
+			Assert.Empty(Ui.Rows(hunt.HuntedProxies));
 			Assert.Empty(form.ProjectProxyTable);
 			Assert.Equal("0", hunt.txtNoOfHuntedProxy.Text);
 		}
@@ -160,7 +155,7 @@ namespace Belridex.Tests
 			hunt.FillTheHuntedList(new[] {Row("10.0.0.1", "8080"), Row("10.0.0.1", "3128"), Row("10.0.0.2", "8080")});
 			// Same proxy with another port, and a row not in the list, leave the others.
 			hunt.RemoveList(new[] {Row("10.0.0.1", "8080"), Row("10.0.0.9", "80")});
-			Assert.Equal(new[] {"10.0.0.1:3128", "10.0.0.2:8080"}, Rows(hunt));
+			Assert.Equal(new[] {"10.0.0.1:3128", "10.0.0.2:8080"}, Ui.Rows(hunt.HuntedProxies));
 		}
 	}
 }

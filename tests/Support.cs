@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -144,6 +145,14 @@ namespace Belridex.Tests
 				if(match(form))
 					return form;
 			return null;
+		}
+
+		/// <summary>
+		/// The rows of a proxy list as "host:port".
+		/// </summary>
+		public static string[] Rows(System.Collections.IEnumerable items)
+		{
+			return items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text).ToArray();
 		}
 
 		/// <summary>
