@@ -53,7 +53,8 @@ namespace Belridex.Tests
 		public void J3_HuntsAFileAndAFolderWithItsSubfolder()
 		{
 			string file = Ui.TempFile("hunt.htm", "<td>10.3.3.3</td><td>8080</td>");
-			string dir = Path.Combine(Path.GetTempPath(), "belridex-test-hunt");
+			// The folder dialog opens on the desktop, with the home folder first.
+			string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "belridex-test-hunt");
 			Directory.CreateDirectory(Path.Combine(dir, "sub"));
 			File.WriteAllText(Path.Combine(dir, "a.htm"), "<td>10.4.4.4</td><td>3128</td>");
 			File.WriteAllText(Path.Combine(dir, "sub", "b.htm"), "<td>10.5.5.5</td><td>1080</td>");
@@ -66,14 +67,14 @@ namespace Belridex.Tests
 			Assert.True(Ui.Pump(() => hunt.btnBeginHunt.Enabled, 10));
 			Assert.Equal(new[] {"10.3.3.3:8080"}, Ui.Rows(hunt.HuntedProxies));
 
-			// As the folder dialog's handler leaves it.
-			hunt.txtFileOrFolderPath.Text = dir;
-			Ui.Set(form, "ParseFolder", true);
-			Ui.Set(form, "ParseFile", false);
+			Ui.AnswerFolderDialog("belridex-test-hunt");
+			hunt.mniHuntfromFolder.PerformClick();
+			Assert.Equal(dir, hunt.txtFileOrFolderPath.Text);
 			hunt.Depth = 1;
 			hunt.btnBeginHunt.PerformClick();
 			Assert.True(Ui.Pump(() => hunt.btnBeginHunt.Enabled, 10));
 			Assert.Equal(new[] {"10.3.3.3:8080", "10.4.4.4:3128", "10.5.5.5:1080"}, Ui.Rows(hunt.HuntedProxies).OrderBy(r => r));
+			Directory.Delete(dir, true);
 		}
 
 		[Fact]

@@ -116,6 +116,22 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
+		public void BeginHunt_LeavesHunterAutoSaveOffWhenItIsOff()
+		{
+			using(WebServer web = new WebServer())
+			{
+				web.Pages["/"] = WebServer.Page("none");
+				MainForm form = Ui.Start();
+				ProxyHuntControl.HuntControl hunt = Ui.Get<ProxyHuntControl.HuntControl>(form, "huntControl");
+				hunt.txtUrlSingle.Text = web.Url("/");
+				hunt.btnGo.PerformClick();
+				hunt.btnBeginHunt.PerformClick();
+				Assert.False(Ui.Get<Timer>(form, "AutoSaveTimer").Enabled);
+				Assert.True(Ui.Pump(() => hunt.btnBeginHunt.Enabled, 10));
+			}
+		}
+
+		[Fact]
 		public void J11_ChainMadeFromAnalyzerResultsReachesTheProjectAndTheList()
 		{
 			MainForm form = StartOn("lblChain");

@@ -129,6 +129,21 @@ namespace Belridex.Tests
 			});
 		}
 
+		/// <summary>
+		/// Picks a folder of the home folder in the next folder dialog and presses its OK button.
+		/// </summary>
+		public static void AnswerFolderDialog(string name)
+		{
+			When(f => f.GetType().Name == "DialogForm", f =>
+			{
+				TreeView tree = All(f).OfType<TreeView>().First();
+				TreeNode home = tree.Nodes[0].Nodes[0];
+				home.Expand();
+				tree.SelectedNode = home.Nodes.Cast<TreeNode>().First(n => n.Text == name);
+				All(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+			});
+		}
+
 		public static IEnumerable<Control> All(Control parent)
 		{
 			foreach(Control c in parent.Controls)

@@ -1,20 +1,19 @@
-using System.Windows.Forms.Design;
 using System.Windows.Forms;
 
 namespace Belridex
 {
 	/// <summary>
-	/// Inheriting FolderNameEditor gives access to its protected nested FolderBrowser class.
+	/// Wraps Windows Forms' FolderBrowserDialog.
 	/// </summary>
-	public class BrowseForFolderClass : FolderNameEditor
+	public class BrowseForFolderClass
 	{
-		private FolderNameEditor.FolderBrowser browser = new FolderNameEditor.FolderBrowser();
+		private FolderBrowserDialog browser = new FolderBrowserDialog();
 
 		public string DirectoryPath
 		{
 			get 
 			{
-				return browser.DirectoryPath;
+				return browser.SelectedPath;
 			}
 		}
 		/// <summary>

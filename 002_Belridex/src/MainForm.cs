@@ -2772,14 +2772,14 @@ namespace Belridex
                 MyUrlTable.Add(RunningNow.MyPath, RunningNow);
 				
 				
-				this.huntControl.txtLog.Text = pagetext;
+				huntControl.OnOwnThread(delegate { this.huntControl.txtLog.Text = pagetext; });
 				DetailOfChild.pageText = MyParser.GetPageText(RunningNow,ref pagetext );
-				huntControl.txtLog.Text = pagetext;
+				huntControl.OnOwnThread(delegate { huntControl.txtLog.Text = pagetext; });
 				i = this.HandlingStatus(DetailOfChild.pageText);
 			}
 			if( i == 200 )
 			{
-				this.huntControl.txtLog.Text = pagetext;
+				huntControl.OnOwnThread(delegate { this.huntControl.txtLog.Text = pagetext; });
 				ShowStatus(RunningNow.MyParentPath,RunningNow.Depth,"Parse",0);
 				// Three parsers are tried in turn, and the first that yields any proxies wins. The
 				// later ones run only when the earlier ones found nothing.
@@ -2835,10 +2835,10 @@ namespace Belridex
 								}
 								else
 								{
-									this.huntControl.lsvHuntedProxies.Items.Add(new ListViewItem(new string[] {proxy.MyProxyName,proxy.MyProxyPort},18));
+									huntControl.OnOwnThread(delegate { this.huntControl.lsvHuntedProxies.Items.Add(new ListViewItem(new string[] {proxy.MyProxyName,proxy.MyProxyPort},18)); });
 									this.huntControl.ShowAnalzedState(false);
 								}
-								this.huntControl.txtNoOfHuntedProxy.Text = ProjectProxyTable.Count.ToString();	
+								huntControl.OnOwnThread(delegate { this.huntControl.txtNoOfHuntedProxy.Text = ProjectProxyTable.Count.ToString(); });	
 							}
 						}
 						catch(Exception ex)
@@ -2889,10 +2889,10 @@ namespace Belridex
 									}
 									else
 									{
-										this.huntControl.lsvHuntedProxies.Items.Add(new ListViewItem(new string[] {proxy.MyProxyName,proxy.MyProxyPort},18));
+										huntControl.OnOwnThread(delegate { this.huntControl.lsvHuntedProxies.Items.Add(new ListViewItem(new string[] {proxy.MyProxyName,proxy.MyProxyPort},18)); });
 										this.huntControl.ShowAnalzedState(false);
 									}
-									this.huntControl.txtNoOfHuntedProxy.Text = ProjectProxyTable.Count.ToString();
+									huntControl.OnOwnThread(delegate { this.huntControl.txtNoOfHuntedProxy.Text = ProjectProxyTable.Count.ToString(); });
 									
 								}
 							}
@@ -2944,10 +2944,10 @@ namespace Belridex
 											}
 											else
 											{
-												this.huntControl.lsvHuntedProxies.Items.Add(new ListViewItem(new string[] {proxy.MyProxyName,proxy.MyProxyPort},18));
+												huntControl.OnOwnThread(delegate { this.huntControl.lsvHuntedProxies.Items.Add(new ListViewItem(new string[] {proxy.MyProxyName,proxy.MyProxyPort},18)); });
 												this.huntControl.ShowAnalzedState(false);
 											}
-											this.huntControl.txtNoOfHuntedProxy.Text = ProjectProxyTable.Count.ToString();
+											huntControl.OnOwnThread(delegate { this.huntControl.txtNoOfHuntedProxy.Text = ProjectProxyTable.Count.ToString(); });
 											
 										}
 									}
@@ -3098,6 +3098,12 @@ namespace Belridex
 		///</summary>
 		public void ShowStatus(string Running,int Depth,string status,int ProxyNo)
 		{
+			// The hunting threads call this: the URL rows are changed on the control's own thread.
+			if(huntControl.InvokeRequired)
+			{
+				huntControl.OnOwnThread(delegate { ShowStatus(Running,Depth,status,ProxyNo); });
+				return;
+			}
 			// Finds the URL row whose first column equals the crawl root. The depth column only
 			// ever increases, and the proxy-count column accumulates across pages. For example, a
 			// count of 3 plus 5 new proxies shows 8.
@@ -3637,6 +3643,7 @@ namespace Belridex
 					if(MyQue.Count >=this.MaxThreads)
 						if(ProxyHunt.IsConnected())
 					{
+						huntControl.OnOwnThread(delegate {
 						this.stopThreads();
 						FinishedHunt = false;
 						for(int i = 0; i<huntControl.lsbUrls.Items.Count;i++)
@@ -3644,6 +3651,7 @@ namespace Belridex
 							huntControl.lsbUrls.Items[i].ForeColor = Color.Gray;
 							huntControl.lsbUrls.Items[i].SubItems[1].Text = "Finish";
 						}
+						});
 						break;
 					}
 					Thread.Sleep(1000);
@@ -4220,7 +4228,7 @@ namespace Belridex
 				{
 					huntControl.startProgress();
 					this.GCTimer.Enabled = true;
-					this.AutoSaveTimer.Enabled = true;
+					this.AutoSaveTimer.Enabled = MyProjectSettings.HunterAutoSave;
 					#region Handling Move, Resume Panels
 					this.huntControl.btnBeginHunt.Enabled = false;
 					this.huntControl.btnStopHunt.Enabled = true;

@@ -123,7 +123,17 @@ namespace ProxyHuntControl
 		/// </summary>
 		public void ShowAnalzedState(bool State)
 		{
-			LinkLableAnalyzer.Visible = State;
+			OnOwnThread(delegate { LinkLableAnalyzer.Visible = State; });
+		}
+
+		// The hunting threads change the lists and texts through this; under Mono the controls are not
+		// safe to change from them, so the change runs on the control's own thread.
+		public void OnOwnThread(MethodInvoker Action)
+		{
+			if (InvokeRequired)
+				BeginInvoke(Action);
+			else
+				Action();
 		}
 
 		public void FillTheHuntedList(ListViewItem[] Proxies)
