@@ -110,6 +110,33 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
+		public void PlayAfterPauseResumesTheWorkers()
+		{
+			int live = Ui.FreePort4();
+			using(WebServer web = CheckServer())
+			{
+				ListenerActivation listener = Socks(live);
+				try
+				{
+					MainForm form = Ui.Start();
+					AnalyzerControl a = Analyzer(form);
+					Paste(a, List("127.0.0.1:" + live));
+					Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
+					Ui.Click(a.tbrAnalyzer, a.tlbtnPause);
+					Ui.Pump(null, 0.5);
+					Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
+					Assert.True(a.PauseStatus && !a.PlayStatus);
+					Assert.True(Ui.Pump(() => Ended(form, a), 30));
+					Assert.Equal(3, Proxy(form, "127.0.0.1", live).AnalyzeState);
+				}
+				finally
+				{
+					listener.Stop();
+				}
+			}
+		}
+
+		[Fact]
 		public void J7_RefreshRechecksTheAnalyzedRowsAndAutoDeleteRemovesAFailedOne()
 		{
 			int live = Ui.FreePort4();

@@ -1744,6 +1744,8 @@ namespace Belridex
 				}
 			if(PlayFotFirstTime == true)
 					this.PreparePlayAnalyzing();				
+			else
+					this.ResumeAnalyzing();
 			}
 			if(e.Button == analyzerControl.tlbtnStop)
 				this.StopTheAnalyzing();

@@ -10,9 +10,9 @@ namespace ProxyAnalyzerControl
 			this.tlbAnalyzedProxies = new System.Windows.Forms.ToolBar();
 			this.tlbtnImport = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton1 = new System.Windows.Forms.ToolBarButton();
-			this.tlbtnPlay = new System.Windows.Forms.ToolBarButton();
-			this.tlbtnPause = new System.Windows.Forms.ToolBarButton();
-			this.tlbtnStop = new System.Windows.Forms.ToolBarButton();
+			this.tlbtnPlay = new OwnThreadButton();
+			this.tlbtnPause = new OwnThreadButton();
+			this.tlbtnStop = new OwnThreadButton();
 			this.toolBarButton2 = new System.Windows.Forms.ToolBarButton();
 			this.tlbtnRemove = new System.Windows.Forms.ToolBarButton();
 			this.tlbtnClear = new System.Windows.Forms.ToolBarButton();
@@ -27,7 +27,7 @@ namespace ProxyAnalyzerControl
 			this.toolBarButton5 = new System.Windows.Forms.ToolBarButton();
 			this.tlbtnCutAnalyzed = new System.Windows.Forms.ToolBarButton();
 			this.tlbtnCopyAnalyzer = new System.Windows.Forms.ToolBarButton();
-			this.tlbtnRefreshAnalyzing = new System.Windows.Forms.ToolBarButton();
+			this.tlbtnRefreshAnalyzing = new OwnThreadButton();
 			this.contextImport = new System.Windows.Forms.ContextMenu();
 			this.mnifromText = new System.Windows.Forms.MenuItem();
 			this.mniFromXml = new System.Windows.Forms.MenuItem();

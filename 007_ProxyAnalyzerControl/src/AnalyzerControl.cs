@@ -12,9 +12,9 @@ namespace ProxyAnalyzerControl
 	{
 		public ToolBar tbrAnalyzer;
 		public ToolBarButton tlbtnImport;
-		public ToolBarButton tlbtnPlay;
-		public ToolBarButton tlbtnPause;
-		public ToolBarButton tlbtnStop;
+		public OwnThreadButton tlbtnPlay;
+		public OwnThreadButton tlbtnPause;
+		public OwnThreadButton tlbtnStop;
 		public ToolBarButton tlbtnRemove;
 		public ToolBarButton tlbtnClear;
 		public ToolBarButton tlbtnCut;
@@ -29,7 +29,7 @@ namespace ProxyAnalyzerControl
 		public ToolBarButton tlbtnClearAnlyzed;
 		public ToolBarButton tlbtnCutAnalyzed;
 		public ToolBarButton tlbtnCopyAnalyzer;
-		public ToolBarButton tlbtnRefreshAnalyzing;
+		public OwnThreadButton tlbtnRefreshAnalyzing;
 		private ToolBarButton toolBarButton4;
 		private ToolBarButton toolBarButton5;
 		public ContextMenu contextImport;
@@ -371,15 +371,19 @@ namespace ProxyAnalyzerControl
 
 		#region Progress
 
+		// Also called from the analysis threads, as are the button states below.
 		public void startProgress()
 		{
-			prgAnalyzing.Style = ProgressBarStyle.Marquee;
+			OnOwnThread(delegate { prgAnalyzing.Style = ProgressBarStyle.Marquee; });
 		}
 
 		public void stopProgress()
 		{
-			prgAnalyzing.Style = ProgressBarStyle.Blocks;
-			prgAnalyzing.Value = 0;
+			OnOwnThread(delegate
+			{
+				prgAnalyzing.Style = ProgressBarStyle.Blocks;
+				prgAnalyzing.Value = 0;
+			});
 		}
 		#endregion
 
@@ -406,6 +410,24 @@ namespace ProxyAnalyzerControl
 		{
 			// The interval is set in seconds.
 			timerRefresh.Interval = Convert.ToInt32(nmiRefreshInterval.Value) * 1000;
+		}
+	}
+
+	/// <summary>
+	/// A tool bar button whose Enabled the analysis threads set: the change runs on the tool bar's thread.
+	/// </summary>
+	public class OwnThreadButton : ToolBarButton
+	{
+		public new bool Enabled
+		{
+			get { return base.Enabled; }
+			set
+			{
+				if (Parent != null && Parent.InvokeRequired)
+					Parent.BeginInvoke((MethodInvoker)delegate { base.Enabled = value; });
+				else
+					base.Enabled = value;
+			}
 		}
 	}
 }
