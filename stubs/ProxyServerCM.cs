@@ -94,12 +94,14 @@ namespace ProxyCM
 		/// </summary>
 		public bool StartServer()
 		{
-			TcpListener listener = new TcpListener(IPAddress.Loopback, ServerPort);
+			TcpListener listener;
 			try
 			{
+				listener = new TcpListener(IPAddress.Loopback, ServerPort);
 				listener.Start();
 			}
-			catch(SocketException)
+			// A taken port, or one out of range.
+			catch(Exception)
 			{
 				return false;
 			}

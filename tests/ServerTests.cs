@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -148,6 +149,21 @@ namespace Belridex.Tests
 			}
 		}
 
+		[Fact]
+		public void Capture_ShowsAnApplicationRunningWhileItsProcessRuns()
+		{
+			MainForm form = Ui.Start();
+			CapControl cap = Ui.Get<CapControl>(form, "capControl");
+			Ui.Show(form, "lblCap");
+			Ui.AnswerFileDialog("/usr/bin/sleep");
+			Ui.Click(cap.tlbAppliction, cap.tlbtnAdd);
+			using(Process sleep = Process.Start("/usr/bin/sleep", "30"))
+			{
+				Assert.True(Ui.Pump(() => cap.lsvApplications.Items[0].SubItems[3].Text == "Running", 5));
+				sleep.Kill();
+			}
+		}
+
 		[Theory]
 		[InlineData(false, "Syvelio Ver 1.2", "Visit Web Site")]
 		[InlineData(true, "Syvelio Trial Version", "Buy Now")]
@@ -219,15 +235,22 @@ namespace Belridex.Tests
 			Assert.Equal(ProxyType.UnKnown, ListenerActivation.GetTypeById(3));
 		}
 
-		[Fact]
-		public void ListenerOnTakenPortDoesNotStart()
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void Start_TellsWhenTheListenerCannotListen(bool taken)
 		{
-			TcpListener taken = new TcpListener(IPAddress.Loopback, 0);
-			taken.Start();
-			ListenerActivation listener = new ListenerActivation(new ProxyServerSettings("T", ProxyType.HTTP, new ProxyChainSettings(), 2, ((IPEndPoint)taken.LocalEndpoint).Port, false));
-			Assert.False(listener.Start());
-			Assert.False(listener.Status);
-			taken.Stop();
+			TcpListener other = new TcpListener(IPAddress.Loopback, 0);
+			other.Start();
+			MainForm form = Ui.Start();
+			// A port that another program holds, or one out of range.
+			AddListener(form, "T", 0, taken ? ((IPEndPoint)other.LocalEndpoint).Port : 99999, false);
+			string shown = null;
+			Ui.When(f => f.GetType().Name == "MessageBoxForm", f => { shown = f.Text; f.DialogResult = DialogResult.OK; });
+			Press(form, 0, "tlbtnStart");
+			Assert.Equal("Listening Failed", shown);
+			Assert.False(((ListenerActivation)Assert.Single(form.AvilableServersForCom)).Status);
+			other.Stop();
 		}
 	}
 }

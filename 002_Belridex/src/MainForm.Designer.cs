@@ -72,8 +72,9 @@ namespace Belridex
 				this.PanelimageList.Images.Add(new System.Drawing.Bitmap(16, 16));
 			}
 			//
-			// timers (stopped; the code starts them)
+			// timers (GCTimer runs from the start and keeps the capture status; the code starts the others)
 			//
+			this.GCTimer.Enabled = true;
 			this.GCTimer.Interval = 1000;
 			this.GCTimer.Tick += new System.EventHandler(this.GCTimer_Tick);
 			this.ServerTimer.Interval = 1000;

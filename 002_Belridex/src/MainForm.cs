@@ -4899,7 +4899,7 @@ namespace Belridex
 					{
 						// The process name is the file name after the last backslash with ".exe"
 						// removed. For example, "C:\Apps\tool.exe" gives "tool".
-						string title = Item.SubItems[1].Text.Trim().Substring(Item.SubItems[1].Text.LastIndexOf(@"\") + 1);
+						string title = Item.SubItems[1].Text.Trim().Substring(Item.SubItems[1].Text.LastIndexOfAny(new char[] {'\\', Path.DirectorySeparatorChar}) + 1);
 						title = title.Replace(".exe","");
 						title = title.Replace(".EXE","");
 						Process[] proc = Process.GetProcessesByName(title.Trim());

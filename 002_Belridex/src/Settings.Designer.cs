@@ -219,9 +219,10 @@ namespace Belridex
 			this.label7.Location = new System.Drawing.Point(160, 36);
 			this.label7.Size = new System.Drawing.Size(60, 20);
 			this.label7.Text = "minutes";
-			// Every box clamps typed text into its range.
+			// Every box clamps typed text into its range when it is left: reading Value while the text
+			// changes reformats it under Mono and loses the next keystroke.
 			foreach(System.Windows.Forms.NumericUpDown nmi in numbers)
-				nmi.TextChanged += new System.EventHandler(this.nmiRefreshInterval_TextChanged);
+				nmi.Leave += new System.EventHandler(this.nmiRefreshInterval_TextChanged);
 			//
 			// btnOk
 			//
