@@ -109,8 +109,11 @@ namespace Belridex.Tests
 			}
 		}
 
-		[Fact]
-		public void PlayAfterPauseResumesTheWorkers()
+		/// <summary>
+		/// A fresh program whose analyzer waits on one working SOCKS5 proxy on 127.0.0.1, with the
+		/// check server up; the proxy's listener is stopped at the end.
+		/// </summary>
+		static void WithWorkingProxy(Action<MainForm, AnalyzerControl, int, WebServer, ListenerActivation> test)
 		{
 			int live = Ui.FreePort4();
 			using(WebServer web = CheckServer())
@@ -121,13 +124,7 @@ namespace Belridex.Tests
 					MainForm form = Ui.Start();
 					AnalyzerControl a = Analyzer(form);
 					Paste(a, List("127.0.0.1:" + live));
-					Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
-					Ui.Click(a.tbrAnalyzer, a.tlbtnPause);
-					Ui.Pump(null, 0.5);
-					Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
-					Assert.True(a.PauseStatus && !a.PlayStatus);
-					Assert.True(Ui.Pump(() => Ended(form, a), 30));
-					Assert.Equal(3, Proxy(form, "127.0.0.1", live).AnalyzeState);
+					test(form, a, live, web, listener);
 				}
 				finally
 				{
@@ -137,36 +134,39 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
+		public void PlayAfterPauseResumesTheWorkers()
+		{
+			WithWorkingProxy((form, a, live, web, listener) =>
+			{
+				Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
+				Ui.Click(a.tbrAnalyzer, a.tlbtnPause);
+				Ui.Pump(null, 0.5);
+				Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
+				Assert.True(a.PauseStatus && !a.PlayStatus);
+				Assert.True(Ui.Pump(() => Ended(form, a), 30));
+				Assert.Equal(3, Proxy(form, "127.0.0.1", live).AnalyzeState);
+			});
+		}
+
+		[Fact]
 		public void J7_RefreshRechecksTheAnalyzedRowsAndAutoDeleteRemovesAFailedOne()
 		{
-			int live = Ui.FreePort4();
-			using(WebServer web = CheckServer())
+			WithWorkingProxy((form, a, live, web, listener) =>
 			{
-				ListenerActivation listener = Socks(live);
-				try
-				{
-					MainForm form = Ui.Start();
-					AnalyzerControl a = Analyzer(form);
-					Paste(a, List("127.0.0.1:" + live));
-					Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
-					Assert.True(Ui.Pump(() => Ended(form, a) && a.lsvAnlyzedProxy.Items.Count == 1, 30));
-					ListViewItem row = a.lsvAnlyzedProxy.Items[0];
-					int requests = web.Requests;
-					Ui.Click(a.tlbAnalyzedProxies, a.tlbtnRefreshAnalyzing);
-					Assert.True(Ui.Pump(() => a.PlayStatus && row.ImageIndex == 4, 20));
-					Assert.True(web.Requests > requests);
+				Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
+				Assert.True(Ui.Pump(() => Ended(form, a) && a.lsvAnlyzedProxy.Items.Count == 1, 30));
+				ListViewItem row = a.lsvAnlyzedProxy.Items[0];
+				int requests = web.Requests;
+				Ui.Click(a.tlbAnalyzedProxies, a.tlbtnRefreshAnalyzing);
+				Assert.True(Ui.Pump(() => a.PlayStatus && row.ImageIndex == 4, 20));
+				Assert.True(web.Requests > requests);
 
-					Ui.Get<CheckBox>(a, "chkAutoDelete").Checked = true;
-					listener.Stop();
-					Ui.Click(a.tlbAnalyzedProxies, a.tlbtnRefreshAnalyzing);
-					Assert.True(Ui.Pump(() => a.PlayStatus && a.lsvAnlyzedProxy.Items.Count == 0, 20));
-					Assert.Equal("0", a.Succ);
-				}
-				finally
-				{
-					listener.Stop();
-				}
-			}
+				Ui.Get<CheckBox>(a, "chkAutoDelete").Checked = true;
+				listener.Stop();
+				Ui.Click(a.tlbAnalyzedProxies, a.tlbtnRefreshAnalyzing);
+				Assert.True(Ui.Pump(() => a.PlayStatus && a.lsvAnlyzedProxy.Items.Count == 0, 20));
+				Assert.Equal("0", a.Succ);
+			});
 		}
 	}
 }
