@@ -109,6 +109,36 @@ namespace Belridex.Tests
 			}
 		}
 
+		[Fact]
+		public void J6_ThreadCountLoweredAndRaisedWhileAnalyzingKeepsEachWorker()
+		{
+			TcpListener silent = new TcpListener(IPAddress.Parse("127.0.0.3"), Ui.FreePort4());
+			silent.Start();
+			int quiet = ((IPEndPoint)silent.LocalEndpoint).Port;
+			using(WebServer web = CheckServer())
+			try
+			{
+				MainForm form = Ui.Start();
+				AnalyzerControl a = Analyzer(form);
+				a.nmiThreads.Value = 3;
+				Paste(a, List("127.0.0.3:" + quiet));
+				Ui.Click(a.tbrAnalyzer, a.tlbtnPlay);
+				Assert.True(Ui.Pump(() => Proxy(form, "127.0.0.3", quiet).AnalyzeState == 2, 10));
+				Thread[] workers = Ui.Get<Thread[]>(form, "ThreadsAnalyzingArray");
+				Thread[] started = workers.Take(3).ToArray();
+				a.nmiThreads.Value = 2;
+				a.nmiThreads.Value = 3;
+				Assert.Equal(started, workers.Take(3));
+				Assert.Equal(3, Ui.Get<int>(form, "analyzerThreadCounter"));
+				Ui.Click(a.tbrAnalyzer, a.tlbtnStop);
+				Assert.True(Ui.Pump(() => Ended(form, a) && Array.TrueForAll(started, t => !t.IsAlive), 10));
+			}
+			finally
+			{
+				silent.Stop();
+			}
+		}
+
 		/// <summary>
 		/// A fresh program whose analyzer waits on one working SOCKS5 proxy on 127.0.0.1, with the
 		/// check server up; the proxy's listener is stopped at the end.
@@ -166,6 +196,8 @@ namespace Belridex.Tests
 				Ui.Click(a.tlbAnalyzedProxies, a.tlbtnRefreshAnalyzing);
 				Assert.True(Ui.Pump(() => a.PlayStatus && a.lsvAnlyzedProxy.Items.Count == 0, 20));
 				Assert.Equal("0", a.Succ);
+				// The project keeps it as failed, not as working.
+				Assert.Equal(4, Proxy(form, "127.0.0.1", live).AnalyzeState);
 			});
 		}
 	}

@@ -50,6 +50,50 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
+		public void J2_FollowsALinkWithDotsWhenForeignServersAreExcluded()
+		{
+			using(WebServer web = new WebServer())
+			{
+				web.Pages["/dir/a.htm"] = WebServer.Page("<a href=\"../b.htm\">next</a>");
+				web.Pages["/b.htm"] = WebServer.Page("<td>10.7.7.7</td><td>8080</td>");
+				MainForm form = Ui.Start();
+				HuntControl hunt = Hunt(form);
+				hunt.txtUrlSingle.Text = web.Url("/dir/a.htm");
+				hunt.btnGo.PerformClick();
+				hunt.chkExculdeServer.Checked = true;
+				hunt.Depth = 1;
+				hunt.btnBeginHunt.PerformClick();
+				Assert.True(Ui.Pump(() => hunt.lsbUrls.Items[0].SubItems[1].Text == "Finish", 20));
+				Assert.Equal(new[] {"10.7.7.7:8080"}, Ui.Rows(hunt.HuntedProxies));
+			}
+		}
+
+		[Fact]
+		public void J2_ThreadsFollowingRedirectsAtOnceEachReachTheirOwnPage()
+		{
+			using(WebServer web = new WebServer())
+			{
+				string links = "";
+				for(int i = 0; i < 8; i++)
+				{
+					links += "<a href=\"" + web.Url("/r" + i) + "\">r</a>";
+					web.Pages["/r" + i] = "HTTP/1.0 302 Found\r\nLocation: " + web.Url("/p" + i) + "\r\n\r\n";
+					web.Pages["/p" + i] = WebServer.Page("<td>10.8.8." + i + "</td><td>8080</td>");
+				}
+				web.Pages["/"] = WebServer.Page(links);
+				MainForm form = Ui.Start();
+				HuntControl hunt = Hunt(form);
+				hunt.txtUrlSingle.Text = web.Url("/");
+				hunt.btnGo.PerformClick();
+				hunt.Depth = 1;
+				hunt.WorkinThread = 8;
+				hunt.btnBeginHunt.PerformClick();
+				Assert.True(Ui.Pump(() => hunt.lsbUrls.Items[0].SubItems[1].Text == "Finish", 30));
+				Assert.Equal(Enumerable.Range(0, 8).Select(i => "10.8.8." + i + ":8080"), Ui.Rows(hunt.HuntedProxies).OrderBy(r => r));
+			}
+		}
+
+		[Fact]
 		public void J3_HuntsAFileAndAFolderWithItsSubfolder()
 		{
 			string file = Ui.TempFile("hunt.htm", "<td>10.3.3.3</td><td>8080</td>");

@@ -197,10 +197,15 @@ namespace Belridex.Tests
 		[InlineData("lis", "8080", true, "Existing name")]
 		[InlineData("New", "80a", true, "Unvalid Port")]
 		[InlineData("New", "8080", false, "No chains or proxies")]
-		public void Listenersettings_RefusesBadInput(string name, string port, bool noChain, string caption)
+		// A chain wanted while only a multi proxy list exists.
+		[InlineData("New", "8080", false, "No chains or proxies", true)]
+		[InlineData("New", "", true, "Belridex")]
+		public void Listenersettings_RefusesBadInput(string name, string port, bool noChain, string caption, bool multiList = false)
 		{
 			MainForm form = Ui.Start();
 			form.AvilableListeners.Add(new ProxyServerSettings("Lis", ProxyType.HTTP, new ProxyChainSettings(), 2, 8080, false));
+			if(multiList)
+				form.AvilableMultiProxies.Add(new ProxyChainSettings("M", 1, 0, new ArrayList(), new ArrayList(), new ArrayList()));
 			Listenersettings dialog = new Listenersettings(false, form);
 			dialog.Show();
 			Ui.Get<TextBox>(dialog, "txtListenerName").Text = name;

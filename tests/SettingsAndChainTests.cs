@@ -220,11 +220,37 @@ namespace Belridex.Tests
 		}
 
 		[Theory]
+		[InlineData("lblChain", "chainControl", "tlbtnChains", "tlbtnAddChain")]
+		[InlineData("lblMulty", "multiControl", "tlbtnMultiProxy", "tlbtnAddMultiProxyList")]
+		public void Refresh_PressedTwiceListsEachWorkingProxyOnce(string label, string control, string bar, string add)
+		{
+			MainForm form = Ui.Start();
+			for(int i = 0; i < 300; i++)
+				form.ProjectProxyTable.Add("10.1." + i / 250 + "." + i % 250 + "8080", new ProxySettings("10.1." + i / 250 + "." + i % 250, "8080", ProxyType.HTTP, 12, 100, "", 3));
+			Ui.Show(form, label);
+			int shown = 0;
+			Ui.When(f => f is ChainSettings || f is MultiProxySettings, d =>
+			{
+				ToolBar tools = Ui.Get<ToolBar>(d, "tlbtnChains");
+				Ui.Click(tools, Ui.Get<ToolBarButton>(d, "tlbtnRefresh"));
+				Ui.Click(tools, Ui.Get<ToolBarButton>(d, "tlbtnRefresh"));
+				Ui.Pump(null, 3);
+				shown = Ui.Get<ListView>(d, "lsvAnlyzedProxy").Items.Count;
+				d.Close();
+			});
+			UserControl tool = Ui.Get<UserControl>(form, control);
+			Ui.Click(Ui.Get<ToolBar>(tool, bar), Ui.Get<ToolBarButton>(tool, add));
+			Assert.Equal(300, shown);
+		}
+
+		[Theory]
 		[InlineData("", 1, 2, 1, "invalid name")]
 		[InlineData("cHAIN0", 1, 2, 1, "Existing name")]
 		[InlineData("New", 2, 2, 1, "Proxy Chain")]
 		[InlineData("New", 1, 2, 6, "Proxy Chain")]
-		public void ChainSettings_RefusesBadChains(string name, int start, int end, int length, string caption)
+		// A change time typed with a fraction.
+		[InlineData("New", 1, 2, 1, "Proxy Chain", 1.5)]
+		public void ChainSettings_RefusesBadChains(string name, int start, int end, int length, string caption, double time = 0)
 		{
 			MainForm form = StartOn("lblChain");
 			form.AvilableChains.Add(new ProxyChainSettings("Chain0", 1, 0, new ArrayList(), new ArrayList(), new ArrayList()));
@@ -237,6 +263,7 @@ namespace Belridex.Tests
 				Pick(d, "10.0.0." + start, "tlbtnStart");
 				Pick(d, "10.0.0." + end, "tlbtnEnd");
 				Ui.Get<NumericUpDown>(d, "nudChainLength").Value = length;
+				Ui.Get<NumericUpDown>(d, "nudChainTime").Value = (decimal)time;
 				shown = PressOk(d);
 				stayed = d.Visible && !d.OkPressed;
 				d.Close();
@@ -253,7 +280,8 @@ namespace Belridex.Tests
 		[InlineData("", true, "invalid name")]
 		[InlineData("mULTI0", true, "Existing name")]
 		[InlineData("New", false, "Multi Proxy")]
-		public void MultiProxySettings_RefusesBadLists(string name, bool proxies, string caption)
+		[InlineData("New", true, "Multi Proxy", 1.5)]
+		public void MultiProxySettings_RefusesBadLists(string name, bool proxies, string caption, double time = 0)
 		{
 			MainForm form = StartOn("lblMulty");
 			form.AvilableMultiProxies.Add(new ProxyChainSettings("Multi0", 1, 0, new ArrayList(), new ArrayList(), new ArrayList()));
@@ -264,6 +292,7 @@ namespace Belridex.Tests
 				if(proxies)
 					Refresh(d);
 				Ui.Get<TextBox>(d, "txtMultiProxyName").Text = name;
+				Ui.Get<NumericUpDown>(d, "nudChainTime").Value = (decimal)time;
 				shown = PressOk(d);
 				stayed = d.Visible && !d.OkPressed;
 				d.Close();

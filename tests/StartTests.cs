@@ -1,4 +1,5 @@
 using System.Collections;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,6 +32,31 @@ namespace Belridex.Tests
 			Assert.Single(again.AvilableServersForCom);
 			ProxyAnalyzerControl.AnalyzerControl analyzer = Ui.Get<ProxyAnalyzerControl.AnalyzerControl>(again, "analyzerControl");
 			Assert.Equal("10.0.0.1", analyzer.lsvAnlyzedProxy.Items[0].Text);
+		}
+
+		[Fact]
+		public void J1_ExitAsksFirstWhenTheProjectCannotBeSaved()
+		{
+			MainForm form = Ui.Start();
+			// A folder where the project file goes: the save fails.
+			string blocked = Path.Combine(Application.StartupPath, "Belridex.prj");
+			Directory.CreateDirectory(blocked);
+			try
+			{
+				string asked = null;
+				Ui.When(f => f.GetType().Name == "MessageBoxForm", f =>
+				{
+					f.DialogResult = DialogResult.Yes;
+					Ui.When(g => g != f && g.GetType().Name == "MessageBoxForm", g => { asked = g.Text; g.DialogResult = DialogResult.No; });
+				});
+				form.Close();
+				Assert.Equal("Belridex", asked);
+				Assert.True(form.Visible);
+			}
+			finally
+			{
+				Directory.Delete(blocked);
+			}
 		}
 	}
 }

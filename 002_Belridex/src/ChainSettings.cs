@@ -267,7 +267,8 @@ namespace Belridex
 			}
 			catch(Exception ex)
 			{
-				string strErr = ex.Message;
+				MessageBox.Show(this, ex.Message, "Proxy Chain", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				return;
 			}
 			OkPressed = true;
 			this.Close();
@@ -538,7 +539,8 @@ namespace Belridex
 				}
 				catch(Exception ex)
 				{
-					string s = ex.Message;
+					this.Cursor = Cursors.Default;
+					MessageBox.Show(this, ex.Message, "Proxy Chain", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 					return;
 				}
 			}
@@ -591,7 +593,7 @@ namespace Belridex
 					}
 					catch(Exception ex)
 					{
-						string s = ex.Message;
+						MessageBox.Show(this, ex.Message, "Proxy Chain", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 						return;
 					}
 				}
@@ -713,11 +715,17 @@ namespace Belridex
 			}
 		}
 		/// <summary>
-		/// This runs on a worker thread started from the toolbar, the menu or the timer. The list
-		/// is rebuilt from the project table, so any hand edits are replaced.
+		/// This is started on a worker thread from the toolbar, the menu or the timer, and runs on
+		/// the form's own thread, one refresh at a time. The list is rebuilt from the project
+		/// table, so any hand edits are replaced.
 		/// </summary>
 		private void RefreshMe()
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new MethodInvoker(RefreshMe));
+				return;
+			}
 			FillTheSucc();
 			FillTheProxyList(AvailableProxies);
 		}
@@ -772,7 +780,7 @@ namespace Belridex
 				try 
 				{
 					GetSelectedList(ref Items);
-					if (Items != null || Items.Length > 0 )
+					if (Items != null && Items.Length > 0 )
 					{
 						MyParent.bufferdArrayForCopyAndPaste = Items;
 					}
@@ -804,7 +812,7 @@ namespace Belridex
 				try 
 				{
 					GetSelectedList(ref Items);
-					if (Items != null || Items.Length > 0 )
+					if (Items != null && Items.Length > 0 )
 					{
 						MyParent.bufferdArrayForCopyAndPaste = Items;
 					}

@@ -135,8 +135,8 @@ namespace Belridex
 
 		private void btnOk_Click(object sender, System.EventArgs e)
 		{
-			// Blocks only when both lists are empty and a chain or multi list is wanted.
-			if(cmbChains.Items.Count <=0 && cmbMulti.Items.Count<=0 && !rdbNoChain.Checked)
+			// Blocks when the list of the wanted kind, chain or multi list, is empty.
+			if((rdbChain.Checked && cmbChains.Items.Count <=0) || (rdbMulti.Checked && cmbMulti.Items.Count<=0))
 			{
 				MessageBox.Show("You have no proxy chains or multi proxy lists created! Please create at least one before creating a listener.","No chains or proxies",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				OkPressed=false;
@@ -211,7 +211,12 @@ namespace Belridex
 				}
 				this.Listener=new ProxyServerSettings(txtListenerName.Text,ProxyAnalyzerClass.GetTypeByString(cmbListenerType.Text),Chain,usage,int.Parse(txtPort.Text),false);
 			}
-			catch{}
+			catch(Exception ex)
+			{
+				// An empty port or no chain chosen: the dialog stays open.
+				MessageBox.Show(this,ex.Message,"Belridex",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return;
+			}
 			OkPressed=true;
 			this.Close();
 		}

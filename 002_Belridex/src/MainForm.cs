@@ -217,8 +217,13 @@ namespace Belridex
 				return;
 			}
 			// Save runs before Environment.Exit. Exit also ends any hunting and analyzer threads
-			// that are not background threads.
-			Save();
+			// that are not background threads. A project that can't be saved is told first.
+			if(!Save() && MessageBox.Show(this,"The project couldn't be saved in " + Application.StartupPath + "\r\nDo you want to exit anyway?",
+				"Belridex",MessageBoxButtons.YesNo,MessageBoxIcon.Warning) == DialogResult.No)
+			{
+				e.Cancel = true;
+				return;
+			}
 			Environment.Exit(0);
 		}
 		#endregion
@@ -284,9 +289,9 @@ namespace Belridex
 			}
 		}
 		///<summary>
-		///Save the current project
+		///Save the current project; false when it couldn't be written
 		///</summary>
-		private void Save()
+		private bool Save()
 		{
 			try
 			{
@@ -298,11 +303,13 @@ namespace Belridex
 				SerializeSettings Saver = new SerializeSettings();
 				SerializseMe Data = new SerializseMe(ProjectProxyTable,MyUrlTable,AvilableChains,AvilableMultiProxies,AvilableListeners,AvilableCap,MyProjectSettings);
 				Saver.SaveData(Data,Application.StartupPath);
+				return true;
 			}
 			catch(Exception ex)
 			{
 				string test = ex.Message;
 			}
+			return false;
 		}
 		///<summary>
 		///Copy the values of the controls to the project settings
@@ -1681,7 +1688,7 @@ namespace Belridex
 				// Stop and Pause are both enabled only while analysis runs. The thread count is
 				// applied live only in that state; otherwise the new value is just recorded.
 				if(this.analyzerControl.StopStatus && this.analyzerControl.PauseStatus)
-					IntializeThreads(this.analyzerControl.WorkinThread,analyzerControl.CurrentThreads);
+					IntializeThreads(this.analyzerControl.WorkinThread,this.analyzerThreadCounter);
 				this.analyzerControl.CurrentThreads = analyzerControl.WorkinThread;
 			}
 		}
@@ -1876,6 +1883,8 @@ namespace Belridex
 				bool FirstRun =false;
 				while(true)
 				{
+					// The workers change the table under the same lock.
+					lock(this)
 					foreach (ProxySettings proxy in this.ProjectProxyTable.Values)
 					{
 						// Loops every 100 ms while any proxy is still ready or in progress. Once
@@ -1926,8 +1935,11 @@ namespace Belridex
 					}				
 				}
 				if(pro == null) return null;
+				lock(this)
+				{
 				this.ProjectProxyTable.Remove(pro.MyProxyName + pro.MyProxyPort);
 				this.ProjectProxyTable.Add(pro.MyProxyName + pro.MyProxyPort,pro);				
+				}
 				return pro;
 			}
 			catch(Exception ex)
@@ -2284,6 +2296,8 @@ namespace Belridex
 		{
 			string LogText = "";
 			ProxySettings pro = null;
+			// 3 = Yes proxy, 4 = No Proxy, as the check finds it.
+			int State = 3;
 			try
 			{
 				int i = 0;
@@ -2320,6 +2334,7 @@ namespace Belridex
 				}
 				else
 				{
+					State = 4;
 					pro.FailCount += 1;
 					this.analyzerControl.MarkIpAna(pro.MyProxyName,false,analyzerControl.AutoDelete);
 					LogText += " Connection Failed";
@@ -2331,6 +2346,7 @@ namespace Belridex
 				LogText+= ex.Message;
 				try
 				{
+					State = 4;
 					pro.FailCount += 1;
 					this.analyzerControl.MarkIpAna(pro.MyProxyName,false,analyzerControl.AutoDelete);
 				}
@@ -2340,11 +2356,11 @@ namespace Belridex
 					LogText+= ex2.Message;
 				}
 			}
-			this.UpdateToAnalyzingStatus(pro,3);
+			this.UpdateToAnalyzingStatus(pro,State);
 			if(analyzerControl.Log.Length >=1000)
 				analyzerControl.Log = "";
 			analyzerControl.Log += LogText + "\r\n";
-			CounterRedresh ++;
+			Interlocked.Increment(ref CounterRedresh);
             // The last refresh thread to finish stops the progress bar and re-enables Play, which
             // lets the refresh timer fire again.
             if (CounterRedresh >= analyzerControl.lsvAnlyzedProxy.Items.Count)
@@ -3058,13 +3074,14 @@ namespace Belridex
 
 		private string GetMyLocation(string pagetext)
 		{
-			// The raw response is written to a fixed file on disk so it can be read back line by
-			// line, and the file is deleted afterwards. Two threads following redirects at the
-			// same time share this one path.
-			StreamWriter w = new StreamWriter(Path.GetTempPath()+"GetLocation.lok");
+			// The raw response is written to a file of its own on disk so it can be read back line
+			// by line, and the file is deleted afterwards. Threads following redirects at the same
+			// time each get their own file.
+			string LocationFile = Path.GetTempFileName();
+			StreamWriter w = new StreamWriter(LocationFile);
 			w.Write(pagetext);
 			w.Close();
-			StreamReader reader = new StreamReader(Path.GetTempPath()+"GetLocation.lok");
+			StreamReader reader = new StreamReader(LocationFile);
 			string me = "";
 			// Returns the text after "Location: " on the first line that starts with "Location".
 			// If no such line exists, the last line read is returned, trimmed.
@@ -3082,7 +3099,7 @@ namespace Belridex
 			reader = null;
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
-			File.Delete(Path.GetTempPath()+"GetLocation.lok");
+			File.Delete(LocationFile);
 			return me.Trim();
 		}
 		#endregion
@@ -4375,9 +4392,12 @@ namespace Belridex
 			{
 				ProxySettings temp = (ProxySettings)this.ProjectProxyTable[Proxy.MyProxyName + Proxy.MyProxyPort];
 				temp.AnalyzeState = State;			
+				lock(this)
+				{
 				this.ProjectProxyTable.Remove(Proxy.MyProxyName + Proxy.MyProxyPort);
 				if(!Delete)
 				this.ProjectProxyTable.Add(temp.MyProxyName + Proxy.MyProxyPort,temp);			
+				}
 
 			}
 			catch(Exception ex)

@@ -150,8 +150,7 @@ namespace Belridex
 			//Refresh
 			if(e.Button==this.tlbtnRefresh)
 			{
-				// RefreshMe touches list view controls from this worker thread, not from the UI
-				// thread.
+				// RefreshMe sends itself from this worker thread to the form's own thread.
 				Thread PP = new Thread(new ThreadStart(this.RefreshMe));
 				PP.Start();
 			}
@@ -184,9 +183,8 @@ namespace Belridex
 				{
 					ListViewItem[] Items=null;
 					GetSelectedList(ref Items);
-					// With ||, a null array reaches Length and throws, and an empty selection
-					// still replaces the shared buffer; the catch below swallows both.
-					if (Items != null || Items.Length > 0)
+					// An empty selection leaves the shared buffer as it was.
+					if (Items != null && Items.Length > 0)
 					{
 						MyParent.bufferdArrayForCopyAndPaste=Items;
 					}
@@ -230,7 +228,7 @@ namespace Belridex
 				{
 					ListViewItem[] Items=null;
 					GetSelectedList(ref Items);
-					if (Items != null || Items.Length > 0)
+					if (Items != null && Items.Length > 0)
 					{
 						MyParent.bufferdArrayForCopyAndPaste=Items;
 					}
@@ -385,11 +383,16 @@ namespace Belridex
 
 		#region private void RefreshMe()
 		/// <summary>
-		/// Runs on a worker thread from the toolbar, the menu and the timer, so two refreshes can
-		/// overlap and share AvailableProxies.
+		/// Started on a worker thread from the toolbar, the menu and the timer; it runs on the
+		/// form's own thread, so two refreshes never overlap on AvailableProxies.
 		/// </summary>
 		private void RefreshMe()
 		{
+			if(InvokeRequired)
+			{
+				Invoke(new MethodInvoker(RefreshMe));
+				return;
+			}
 			FillTheSucc();				
 			FillTheProxyList(this.AvailableProxies);
 		}
@@ -556,10 +559,9 @@ namespace Belridex
 			}
 			catch(Exception Ex)
 			{
-				string Err = Ex.Message;
+				System.Windows.Forms.MessageBox.Show(this,Ex.Message,"Multi Proxy",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return;
 			}
-			// Reached even when an exception was caught above, so OkPressed can be true while Set
-			// is null or only partly filled.
 			OkPressed = true;
 			this.Close();
 		}
@@ -603,7 +605,8 @@ namespace Belridex
 				}
 				catch (Exception exc)
 				{
-					string bb =exc.Message;
+					this.Cursor =Cursors.Default ;
+					System.Windows.Forms.MessageBox.Show(this,exc.Message,"Multi Proxy",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
 			}
 			else
@@ -656,7 +659,7 @@ namespace Belridex
 					}
 					catch (Exception exc)
 					{
-						string bb =exc.Message;
+						System.Windows.Forms.MessageBox.Show(this,exc.Message,"Multi Proxy",MessageBoxButtons.OK,MessageBoxIcon.Error);
 					}
 				}
 			}

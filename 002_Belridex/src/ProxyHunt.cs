@@ -59,8 +59,12 @@ namespace Belridex
 					{
 						if (href.IndexOf("..") !=-1 || href.StartsWith("/")||href.StartsWith("http://"))
 						{
-							// With ExculdForiegne false, relative links are returned unchanged and
-							// never checked against OldUri.
+							// A link relative to the page, such as "../a.htm", is made absolute
+							// against the page's own address.
+							if (!href.StartsWith("/") && !href.StartsWith("http://"))
+								href = new Uri(new Uri(OldUri.MyPath), href).AbsoluteUri;
+							// With ExculdForiegne false, root-relative links are returned unchanged
+							// and never checked against OldUri.
 							if (ExculdForiegne == false)
 							{
 								if (!href.EndsWith(".gif"))
@@ -417,6 +421,7 @@ namespace Belridex
 			}
 			catch(Exception)
 			{
+				this.DisConnect();
 				return false;
 			}
 		}
@@ -497,6 +502,7 @@ namespace Belridex
 			}
 			catch(Exception)
 			{
+				this.DisConnect();
 				return null;
 			}
 		}
@@ -600,7 +606,8 @@ namespace Belridex
 
 			Uri NewUri = new Uri(NewHost);
 			if (BaseServer.Host.ToLower() == NewUri.Host.ToLower()
-				|| BaseServer.Host.ToLower().EndsWith(NewUri.Host.ToLower())) 
+				|| BaseServer.Host.ToLower().EndsWith("." + NewUri.Host.ToLower())
+				|| NewUri.Host.ToLower().EndsWith("." + BaseServer.Host.ToLower())) 
 			{
 				return false;
 			}

@@ -123,14 +123,14 @@ namespace Belridex
 		}
 
 		/// <summary>
-		/// Same flow as the hunter browse, but CheckFileExists keeps its default, so the dialog
-		/// itself may refuse a name that does not exist yet.
+		/// Same flow as the hunter browse.
 		/// </summary>
 		private void btnBrowseAnalyzer_Click(object sender, System.EventArgs e)
 		{
             OpenFileDialog fd = new OpenFileDialog();
             fd.Title = "Chose the text file to import from:";
             fd.Filter = "Text files (*.txt)|*.txt";
+            fd.CheckFileExists = false;
 
 			if(fd.ShowDialog() == DialogResult.OK)
 			{

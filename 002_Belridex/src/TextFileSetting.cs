@@ -125,11 +125,9 @@ namespace Belridex
 			SaveFileDialog sd = new SaveFileDialog();
 
 			sd.Filter ="Text files (*.txt)|*.txt"; 
-			// The result is not checked, so Cancel writes the dialog's FileName, usually empty,
-			// into the path box.
-			sd.ShowDialog();
-
-			txtfilepath.Text=sd.FileName;
+			// Cancel leaves the path box as it was.
+			if(sd.ShowDialog() == DialogResult.OK)
+				txtfilepath.Text=sd.FileName;
 		}
 
 		private void cmbFirstDel_SelectedIndexChanged(object sender, System.EventArgs e)
