@@ -226,7 +226,10 @@ namespace Belridex.Tests
 		{
 			MainForm form = Ui.Start();
 			for(int i = 0; i < 300; i++)
-				form.ProjectProxyTable.Add("10.1." + i / 250 + "." + i % 250 + "8080", new ProxySettings("10.1." + i / 250 + "." + i % 250, "8080", ProxyType.HTTP, 12, 100, "", 3));
+			{
+				string host = "10.1." + i / 250 + "." + i % 250;
+				form.ProjectProxyTable.Add(host + "8080", new ProxySettings(host, "8080", ProxyType.HTTP, 12, 100, "", 3));
+			}
 			Ui.Show(form, label);
 			int shown = 0;
 			Ui.When(f => f is ChainSettings || f is MultiProxySettings, d =>
