@@ -1616,7 +1616,7 @@ namespace Belridex
 							}
 						}
                         huntControl.RemoveList(this.ConvertProxiesToItems(save));
-						this.analyzerControl.FillTheHuntedList(this.ConvertProxiesToItems((ArrayList)save));
+						this.analyzerControl.FillTheHuntedList(this.ConvertProxiesToItems(save));
 					}
 				}
 			}
@@ -1860,7 +1860,7 @@ namespace Belridex
 						}
 					}
 					
-					this.analyzerControl.FillTheHuntedList(this.ConvertProxiesToItems((ArrayList)save));
+					this.analyzerControl.FillTheHuntedList(this.ConvertProxiesToItems(save));
 					this.Cursor = Cursors.Default;
 				}
 				
@@ -4072,7 +4072,7 @@ namespace Belridex
 								save.Add(proxy);
 							}
 						}			
-                        huntControl.FillTheHuntedList(this.ConvertProxiesToItems((ArrayList)save));
+                        huntControl.FillTheHuntedList(this.ConvertProxiesToItems(save));
 					}
 				}
 			

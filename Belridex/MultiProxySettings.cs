@@ -369,7 +369,7 @@ namespace Belridex
 					lsvAnlyzedProxy.Items.Add(new ListViewItem(new string[]
 						{  OneProxy.MyProxyName,
 						   OneProxy.MyProxyPort,	
-						   ((ProxyType)OneProxy.MyProxyType).ToString (),OneProxy.SuccessCount.ToString () ,OneProxy.FailCount.ToString ()}, 4));
+						   OneProxy.MyProxyType.ToString (),OneProxy.SuccessCount.ToString () ,OneProxy.FailCount.ToString ()}, 4));
 				}
 				lblProxyCounter.Text=lsvAnlyzedProxy.Items.Count.ToString();
 				

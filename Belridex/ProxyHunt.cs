@@ -89,7 +89,7 @@ namespace Belridex
 								// only that link.
 								Uri NewUri = new Uri(href);
 
-								if (IsForgnServer(OldUri,(string)href) == false
+								if (IsForgnServer(OldUri,href) == false
 									&& !href.EndsWith(".gif"))
 								{
 									OutArrayList.Add(href);

@@ -66,7 +66,7 @@ namespace MultiServerControl
 
         public string[] GetSelectedItems()
         {
-            string[] SelectedItems = new string[(uint) lsbChains.SelectedItems.Count];
+            string[] SelectedItems = new string[lsbChains.SelectedItems.Count];
             try
             {
                 for (int i = 0; i < lsbChains.SelectedItems.Count; i++)
