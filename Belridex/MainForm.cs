@@ -4528,8 +4528,7 @@ namespace Belridex
 					serverControl.AddListItem(new ListViewItem(new string[] 
 					{Set.Listener.ListenerName,Set.Listener.Port.ToString(),Set.Listener.ListenerType.ToString(),Set.Listener.ListenerUsage.ToString(),"Stopped"},12));
 					AvilableListeners.Add(Set.Listener);
-					ListenerActivation MyList = new ListenerActivation(Set.Listener);
-					AvilableServersForCom.Add(MyList);
+					AvilableServersForCom.Add(new ListenerActivation(Set.Listener));
 				}
 		}
 		private string[] getListenerProxies(ArrayList Start,ArrayList Mid,ArrayList End)

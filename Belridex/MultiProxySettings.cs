@@ -745,8 +745,7 @@ namespace Belridex
 				x+=this.lsvAnlyzedProxy.Columns[i].Width ;
 			}
 			y = this.lsvAnlyzedProxy.Location.Y -7;
-			Point p = new Point(x,y);
-			return p;
+			return new Point(x,y);
 		}
 		//Types
 		private void SelectTypes(string Type)
