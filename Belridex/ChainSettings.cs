@@ -844,10 +844,10 @@ namespace Belridex
 				{
 					// Clipboard text is parsed by the parent. A non-empty result replaces the
 					// whole list; an empty or unparsable result leaves it as it was.
-					string h =Clipboard.GetDataObject().GetData(DataFormats.StringFormat).ToString();
-					if (h.Length > 0)
+					string ClipboardText =Clipboard.GetDataObject().GetData(DataFormats.StringFormat).ToString();
+					if (ClipboardText.Length > 0)
 					{
-						ArrayList MyProxyCollection = MyParent.ConvertStringToArrayList(h);
+						ArrayList MyProxyCollection = MyParent.ConvertStringToArrayList(ClipboardText);
 						if (MyProxyCollection != null && MyProxyCollection.Count > 0 )
 						{
 							FillTheProxyList(MyProxyCollection);

@@ -267,11 +267,11 @@ namespace Belridex
 				{
 					// Throws if the clipboard holds no text; the empty catch turns that into no
 					// action.
-					string text1 =System.Windows.Forms.Clipboard.GetDataObject().GetData(System.Windows.Forms.DataFormats.StringFormat).ToString();
+					string ClipboardText =System.Windows.Forms.Clipboard.GetDataObject().GetData(System.Windows.Forms.DataFormats.StringFormat).ToString();
 					
-					if(text1.Length > 0)
+					if(ClipboardText.Length > 0)
 					{
-						ArrayList List = this.MyParent.ConvertStringToArrayList(text1);
+						ArrayList List = this.MyParent.ConvertStringToArrayList(ClipboardText);
 						if(List!=null && List.Count>0)
 						{
 							// Pasting replaces the whole list instead of appending to it.
