@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Belridex
 {
 	/// <summary>
-	/// Written in place of the missing class: a ListView whose selected items can be dragged onto
+	/// A ListView whose selected items can be dragged onto
 	/// another ListViewEx. The form's own ItemDrag and DragDrop handlers still run.
 	/// </summary>
 	public class ListViewEx : System.Windows.Forms.ListView

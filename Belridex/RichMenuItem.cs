@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Belridex
 {
 	/// <summary>
-	/// Written in place of the missing class: a menu item that draws its image beside its text.
+	/// A menu item that draws its image beside its text.
 	/// A "-" separator is left to the system.
 	/// </summary>
 	public class RichMenuItem : System.Windows.Forms.MenuItem

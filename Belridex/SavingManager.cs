@@ -6,7 +6,7 @@ using System.Xml;
 namespace Belridex
 {
 	/// <summary>
-	/// Written in place of the missing class: writes proxy lists to text and XML files and reads
+	/// Writes proxy lists to text and XML files and reads
 	/// them back.
 	/// </summary>
 	public class SavingManager

@@ -5,7 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 namespace Belridex
 {
 	/// <summary>
-	/// Written in place of the missing class: saves the project to one file in a folder and
+	/// Saves the project to one file in a folder and
 	/// loads it back.
 	/// </summary>
 	public class SerializeSettings

@@ -4,7 +4,7 @@ using System.Collections;
 namespace Belridex
 {
 	/// <summary>
-	/// Written in place of the missing class: the whole project as one serializable object.
+	/// The whole project as one serializable object.
 	/// </summary>
 	[Serializable]
 	public class SerializseMe
