@@ -11,7 +11,7 @@ using Xunit;
 namespace Belridex.Tests
 {
 	/// <summary>
-	/// The Analyzer list jobs (J8), file import and export (J9), and the type and state rules they rest on.
+	/// The Analyzer list jobs, file import and export, and the type and state rules they rest on.
 	/// </summary>
 	public class AnalyzerListsAndFilesTests
 	{
@@ -46,7 +46,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J8_PasteCutAndRemoveOnBothLists()
+		public void PasteCutAndRemoveOnBothLists()
 		{
 			MainForm form = InAnalyzer();
 			AnalyzerControl analyzer = Analyzer(form);
@@ -83,7 +83,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J9_GatedMenusShowTheRegisterDialog()
+		public void GatedMenusShowTheRegisterDialog()
 		{
 			MainForm form = Ui.Start();
 			AnalyzerControl analyzer = Analyzer(form);
@@ -99,7 +99,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J9_TextAndXmlExportsOfTheAnalyzedListImportBackReadyAndUrlsImport()
+		public void TextAndXmlExportsOfTheAnalyzedListImportBackReadyAndUrlsImport()
 		{
 			string text = Ui.TempFile("export.txt", null), xml = Ui.TempFile("export.xml", null);
 			MainForm form = InAnalyzer();

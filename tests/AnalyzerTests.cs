@@ -13,7 +13,7 @@ using Xunit;
 namespace Belridex.Tests
 {
 	/// <summary>
-	/// The Proxy Analyzer jobs that run the analysis: Play, Stop and Refresh (J6, J7).
+	/// The Proxy Analyzer jobs that run the analysis: Play, Stop and Refresh.
 	/// </summary>
 	public class AnalyzerTests
 	{
@@ -69,7 +69,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J6_PlayAnalyzesTheWaitingProxiesAndStopEndsTheWorkers()
+		public void PlayAnalyzesTheWaitingProxiesAndStopEndsTheWorkers()
 		{
 			int live = Ui.FreePort4(), dead = Ui.FreePort4();
 			TcpListener silent = new TcpListener(IPAddress.Parse("127.0.0.3"), Ui.FreePort4());
@@ -110,7 +110,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J6_ThreadCountLoweredAndRaisedWhileAnalyzingKeepsEachWorker()
+		public void ThreadCountLoweredAndRaisedWhileAnalyzingKeepsEachWorker()
 		{
 			TcpListener silent = new TcpListener(IPAddress.Parse("127.0.0.3"), Ui.FreePort4());
 			silent.Start();
@@ -179,7 +179,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J7_RefreshRechecksTheAnalyzedRowsAndAutoDeleteRemovesAFailedOne()
+		public void RefreshRechecksTheAnalyzedRowsAndAutoDeleteRemovesAFailedOne()
 		{
 			WithWorkingProxy((form, a, live, web, listener) =>
 			{

@@ -5,7 +5,7 @@ using Xunit;
 namespace Belridex.Tests
 {
 	/// <summary>
-	/// Rules of the server control that the Proxy Server job (J13) rests on.
+	/// Rules of the server control that the Proxy Server job rests on.
 	/// </summary>
 	public class ControlRulesTests
 	{

@@ -12,7 +12,7 @@ using Xunit;
 namespace Belridex.Tests
 {
 	/// <summary>
-	/// The Proxy Hunt jobs (J2 to J5) and the rules they rest on.
+	/// The Proxy Hunt jobs and the rules they rest on.
 	/// </summary>
 	public class HuntTests
 	{
@@ -22,7 +22,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J2_HuntsAUrlAndItsLinkThroughA302()
+		public void HuntsAUrlAndItsLinkThroughA302()
 		{
 			using(WebServer web = new WebServer())
 			{
@@ -50,7 +50,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J2_FollowsALinkWithDotsWhenForeignServersAreExcluded()
+		public void FollowsALinkWithDotsWhenForeignServersAreExcluded()
 		{
 			using(WebServer web = new WebServer())
 			{
@@ -69,7 +69,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J2_ThreadsFollowingRedirectsAtOnceEachReachTheirOwnPage()
+		public void ThreadsFollowingRedirectsAtOnceEachReachTheirOwnPage()
 		{
 			using(WebServer web = new WebServer())
 			{
@@ -94,7 +94,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J3_HuntsAFileAndAFolderWithItsSubfolder()
+		public void HuntsAFileAndAFolderWithItsSubfolder()
 		{
 			string file = Ui.TempFile("hunt.htm", "<td>10.3.3.3</td><td>8080</td>");
 			// The folder dialog opens on the desktop, with the home folder first.
@@ -122,7 +122,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J4_CopyPasteDeleteAndClearTheHuntedList()
+		public void CopyPasteDeleteAndClearTheHuntedList()
 		{
 			MainForm form = Ui.Start();
 			HuntControl hunt = Hunt(form);
@@ -148,7 +148,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J5_ExportSendsTheHuntedProxiesToTheAnalyzerReady()
+		public void ExportSendsTheHuntedProxiesToTheAnalyzerReady()
 		{
 			using(WebServer web = new WebServer())
 			{

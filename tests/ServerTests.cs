@@ -13,7 +13,7 @@ using Xunit;
 namespace Belridex.Tests
 {
 	/// <summary>
-	/// J13 Proxy Server, J14 Proxy Capture, J15 About and Help, and the listener rules they rest on.
+	/// Proxy Server, Proxy Capture, About and Help, and the listener rules they rest on.
 	/// </summary>
 	public class ServerTests
 	{
@@ -47,7 +47,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J13_ListenerThroughItsChainReachesTheServerAndStopFreesThePort()
+		public void ListenerThroughItsChainReachesTheServerAndStopFreesThePort()
 		{
 			MainForm form = Ui.Start();
 			using(WebServer web = new WebServer())
@@ -109,7 +109,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J14_CaptureWaitsForItsListenerAndHooksAnApplication()
+		public void CaptureWaitsForItsListenerAndHooksAnApplication()
 		{
 			MainForm form = Ui.Start();
 			AddListener(form, "L", 0, Ui.FreePort(), false);
@@ -167,7 +167,7 @@ namespace Belridex.Tests
 		[Theory]
 		[InlineData(false, "Syvelio Ver 1.2", "Visit Web Site")]
 		[InlineData(true, "Syvelio Trial Version", "Buy Now")]
-		public void J15_AboutFollowsTrial(bool trial, string title, string link)
+		public void AboutFollowsTrial(bool trial, string title, string link)
 		{
 			MainForm form = Ui.Start();
 			form.Trial = trial;
@@ -182,7 +182,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J15_RegisterLeavesTheTrialAndContentsDoesNoHarm()
+		public void RegisterLeavesTheTrialAndContentsDoesNoHarm()
 		{
 			MainForm form = Ui.Start();
 			Menu help = form.Menu.MenuItems[3];

@@ -7,7 +7,7 @@ using Xunit;
 namespace Belridex.Tests
 {
 	/// <summary>
-	/// Settings and auto-save (J10), Proxy Chain (J11), Multi Proxy (J12) and their dialogs' checks.
+	/// Settings and auto-save, Proxy Chain, Multi Proxy and their dialogs' checks.
 	/// </summary>
 	public class SettingsAndChainTests
 	{
@@ -58,7 +58,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J10_SettingsRefusesAutoSaveWithoutFileThenSavesAndHunterAutoSaveAppends()
+		public void SettingsRefusesAutoSaveWithoutFileThenSavesAndHunterAutoSaveAppends()
 		{
 			MainForm form = Ui.Start();
 			string file = Ui.TempFile("hunted.txt", "10.9.9.9:80\r\n");
@@ -132,7 +132,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J11_ChainMadeFromAnalyzerResultsReachesTheProjectAndTheList()
+		public void ChainMadeFromAnalyzerResultsReachesTheProjectAndTheList()
 		{
 			MainForm form = StartOn("lblChain");
 			int shown = 0;
@@ -177,7 +177,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J12_MultiListMadeFromAnalyzerResultsReachesTheProjectAndTheList()
+		public void MultiListMadeFromAnalyzerResultsReachesTheProjectAndTheList()
 		{
 			MainForm form = StartOn("lblMulty");
 			Ui.Answer<MultiProxySettings>(d =>

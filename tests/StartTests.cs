@@ -8,7 +8,7 @@ namespace Belridex.Tests
 	public class StartTests
 	{
 		[Fact]
-		public void J1_StartsWithSixToolsAndKeepsTheProjectInItsFolder()
+		public void StartsWithSixToolsAndKeepsTheProjectInItsFolder()
 		{
 			MainForm form = Ui.Start();
 			Assert.Equal(4, form.Menu.MenuItems.Count);
@@ -35,7 +35,7 @@ namespace Belridex.Tests
 		}
 
 		[Fact]
-		public void J1_ExitAsksFirstWhenTheProjectCannotBeSaved()
+		public void ExitAsksFirstWhenTheProjectCannotBeSaved()
 		{
 			MainForm form = Ui.Start();
 			// A folder where the project file goes: the save fails.
